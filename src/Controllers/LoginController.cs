@@ -1,0 +1,62 @@
+using MelteZo.Models;
+using MySql.Data.MySqlClient;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Web;
+using System.Web.Mvc;
+
+namespace MelteZo.Controllers
+{
+    /// <summary>
+    /// Handles the staff login form against a MySQL stored procedure.
+    /// </summary>
+    public class LoginController : Controller
+    {
+        /// <summary>
+        /// One connection per controller instance; MVC creates a new controller per request.
+        /// </summary>
+        MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["datasource"].ConnectionString);
+        MySqlCommand cmd;
+
+        // GET: Login
+        public ActionResult Index()
+        {
+            return View();
+        }
+        [HttpPost]
+        public ActionResult Login(UserModel objUser)
+        {
+            List<UserModel> l = new List<UserModel>();
+            try
+            {
+                con.Open();
+                // Username and password go in as procedure parameters, not spliced into SQL text.
+                cmd = new MySqlCommand("spContentSearchResult", con);
+                cmd.Parameters.AddWithValue("strUsername", objUser.Username);
+                cmd.Parameters.AddWithValue("strPassword", objUser.Password);
+
+                cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                MySqlDataReader drd = cmd.ExecuteReader();
+                int rows = 1;
+                if (rows > 0)
+                {
+                    UserModel objUsers = new UserModel();
+                    objUsers.Username = drd["photoUrl"].ToString();
+                    con.Close();
+
+                }
+                else
+                {
+                    Response.Redirect("/Shared/Error");
+                }
+            }
+            catch
+            {
+                // Any failure while opening, querying or reading sends the user to an error URL.
+                Response.Redirect("/Shared/Error");
+            }
+            return View();
+        }
+    }
+}
