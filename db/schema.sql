@@ -1,0 +1,2 @@
+-- The site's tables and stored procedures (MySQL, loaded into MariaDB here).
+-- Loaded by start.sh at every start, so each statement may run again.

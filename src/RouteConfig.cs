@@ -1,0 +1,22 @@
+using System.Web.Mvc;
+using System.Web.Routing;
+
+namespace MelteZo
+{
+    /// <summary>
+    /// Maps URLs to controller actions; the action names are the public URL segments.
+    /// </summary>
+    public class RouteConfig
+    {
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
+
+            routes.MapRoute(
+                name: "Default",
+                url: "{controller}/{action}/{id}",
+                defaults: new { controller = "Home", action = "Index", id = UrlParameter.Optional }
+            );
+        }
+    }
+}
