@@ -42,19 +42,20 @@ namespace MelteZo.Controllers
                 if (rows > 0)
                 {
                     UserModel objUsers = new UserModel();
+                    drd.Read();
                     objUsers.Username = drd["photoUrl"].ToString();
                     con.Close();
 
                 }
                 else
                 {
-                    Response.Redirect("/Shared/Error");
+                    Response.Redirect("/Home/Error");
                 }
             }
             catch
             {
                 // Any failure while opening, querying or reading sends the user to an error URL.
-                Response.Redirect("/Shared/Error");
+                Response.Redirect("/Home/Error");
             }
             return View();
         }
