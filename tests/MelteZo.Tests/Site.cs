@@ -20,5 +20,15 @@ namespace MelteZo.Tests
             Assert.True(response.StatusCode == status, path + " answered " + response.StatusCode);
             return response.Content.ReadAsStringAsync().Result;
         }
+
+        public static HttpResponseMessage Post(string path, params (string Name, string Value)[] fields)
+        {
+            var form = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>>();
+            foreach (var (name, value) in fields)
+            {
+                form.Add(new System.Collections.Generic.KeyValuePair<string, string>(name, value));
+            }
+            return Client.PostAsync(path, new FormUrlEncodedContent(form)).Result;
+        }
     }
 }
