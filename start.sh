@@ -5,7 +5,7 @@
 set -e
 cd "$(dirname "$0")"
 root=$PWD run=$PWD/run
-mkdir -p "$run/mail"
+mkdir -p "$run"
 dotnet build src/MelteZo.csproj -nologo -v q
 
 # start NAME COMMAND...: runs a service in the background and saves its pid as run/NAME.pid.
@@ -23,7 +23,10 @@ GRANT ALL ON meltezo.* TO 'meltezo'@'localhost', 'meltezo'@'%';
 SQL
 sql meltezo < db/schema.sql
 
-start mail /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$run/mail"
+# SmtpClient sends an HTML body as one long line; the catcher would refuse lines over 1000
+# characters (RFC 5321), so its limit is raised to let such a message through.
+start mail /usr/bin/python3 -c 'import aiosmtpd.main, aiosmtpd.smtp; aiosmtpd.smtp.SMTP.line_length_limit = 65536; aiosmtpd.main.main()' \
+    -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$run/mail"
 start fastcgi fastcgi-mono-server4 /applications=/:"$root/src" /socket=tcp:127.0.0.1:9000
 cat > "$run/nginx.conf" <<CONF
 daemon off;

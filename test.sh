@@ -4,4 +4,4 @@ cd "$(dirname "$0")"
 trap ./stop.sh EXIT
 ./start.sh || exit 1
 mariadb --no-defaults -S run/db.sock -uroot meltezo < tests/data.sql || exit 1
-dotnet test tests/MelteZo.Tests
+MAIL_DIR=$PWD/run/mail dotnet test tests/MelteZo.Tests
