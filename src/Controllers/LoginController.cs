@@ -38,13 +38,12 @@ namespace MelteZo.Controllers
 
                 cmd.CommandType = System.Data.CommandType.StoredProcedure;
                 MySqlDataReader drd = cmd.ExecuteReader();
-                int rows = 1;
+                // A matching user gives one row; none means the username or password is wrong.
+                int rows = drd.Read() ? 1 : 0;
                 if (rows > 0)
                 {
                     UserModel objUsers = new UserModel();
-                    drd.Read();
                     objUsers.Username = drd["photoUrl"].ToString();
-                    con.Close();
 
                 }
                 else
@@ -56,6 +55,11 @@ namespace MelteZo.Controllers
             {
                 // Any failure while opening, querying or reading sends the user to an error URL.
                 Response.Redirect("/Home/Error");
+            }
+            finally
+            {
+                // Closing the connection also closes its reader, on success and on every error path.
+                con.Close();
             }
             return View();
         }

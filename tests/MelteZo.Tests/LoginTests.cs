@@ -19,5 +19,16 @@ namespace MelteZo.Tests
             Assert.Equal(HttpStatusCode.Found, response.StatusCode);
             Assert.Equal("/Home/Error", response.Headers.Location.OriginalString);
         }
+
+        [Fact]
+        public void WrongPasswordsGiveTheirConnectionsBack()
+        {
+            // More failures than the connection pool's 100 connections: each must close its own.
+            for (int i = 0; i < 101; i++)
+            {
+                Assert.Equal(HttpStatusCode.Found, Site.Post("/Login/Login", ("Username", "test.staff"), ("Password", "wrong-password")).StatusCode);
+            }
+            RightUsernameAndPasswordSignIn();
+        }
     }
 }
