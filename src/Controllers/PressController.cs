@@ -51,7 +51,6 @@ namespace MelteZo.Controllers
                         presslink.WebSource = drd["Websource"].ToString();
                         press.Add(presslink);
                     }
-                    con.Close();
                 }
                 else
                 {
@@ -64,6 +63,11 @@ namespace MelteZo.Controllers
                 // On any error the list built so far is still assigned below, after the redirect
                 // is set.
                 Response.Redirect("/Home/Error");
+            }
+            finally
+            {
+                // Closing the connection also closes its reader, on success and on every error path.
+                con.Close();
             }
             ViewBag.model = press;
             // The layout reads this to mark the current page.
