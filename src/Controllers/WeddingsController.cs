@@ -59,6 +59,11 @@ namespace MelteZo.Controllers
                 string error = ex.Message;
                 Response.Redirect("/Home/Error");
             }
+            finally
+            {
+                message.Dispose();
+                client.Dispose();
+            }
         }
         /// <summary>
         /// Open to anonymous visitors; posted fields are read from the form by name.
