@@ -19,7 +19,7 @@ namespace MelteZo.Controllers
         /// <summary>
         /// Builds an HTML e-mail from the wedding inquiry and sends it with SmtpClient defaults.
         /// </summary>
-        private void SendDiningReservation(WeddingRequestModel weddingRequestModel)
+        private void SendWeddingReservation(WeddingRequestModel weddingRequestModel)
         {
             // Host, port and credentials come from the mail settings in configuration.
             SmtpClient client = new SmtpClient();
@@ -93,7 +93,7 @@ namespace MelteZo.Controllers
                     weddingRequestModel.NumberOfGuest = weddingForm["numberOfGuest"];
                     weddingRequestModel.TimeOfCeremony = weddingForm["timeOfCeremony"];
 
-                    SendDiningReservation(weddingRequestModel);
+                    SendWeddingReservation(weddingRequestModel);
                 }
                 catch (Exception ex)
                 {
