@@ -27,7 +27,6 @@ namespace MelteZo.Controllers
         [HttpPost]
         public ActionResult Login(UserModel objUser)
         {
-            List<UserModel> l = new List<UserModel>();
             try
             {
                 con.Open();
@@ -39,8 +38,7 @@ namespace MelteZo.Controllers
                 cmd.CommandType = System.Data.CommandType.StoredProcedure;
                 MySqlDataReader drd = cmd.ExecuteReader();
                 // A matching user gives one row; none means the username or password is wrong.
-                int rows = drd.Read() ? 1 : 0;
-                if (rows > 0)
+                if (drd.Read())
                 {
                     UserModel objUsers = new UserModel();
                     objUsers.Username = drd["photoUrl"].ToString();

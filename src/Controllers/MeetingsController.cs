@@ -46,9 +46,8 @@ namespace MelteZo.Controllers
                 // A send failure is caught here, so it never reaches the caller's catch block.
                 client.Send(message);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string error = ex.Message;
                 Response.Redirect("/Home/Error");
             }
             finally
@@ -80,9 +79,8 @@ namespace MelteZo.Controllers
 
                     SendMeetingReservation(meetingRequestModel);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string error = ex.Message;
                     Response.Redirect("/Home/Error");
                 }
             }

@@ -54,9 +54,8 @@ namespace MelteZo.Controllers
                 // A send failure is caught here, so it never reaches the caller's catch block.
                 client.Send(message);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string error = ex.Message;
                 Response.Redirect("/Home/Error");
             }
             finally
@@ -95,9 +94,8 @@ namespace MelteZo.Controllers
 
                     SendWeddingReservation(weddingRequestModel);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string error = ex.Message;
                     Response.Redirect("/Home/Error");
                 }
             }
